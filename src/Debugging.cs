@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+
+//Função usada para obter a ultima mensagem do erro
+namespace TORVIRIA
+{
+  internal sealed class Debugging
+  {
+	 /// <summary>
+	 ///  Look up the message in the system message table
+	 /// </summary>
+	 internal const short FORMAT_MESSAGE_FROM_SYSTEM = 0x1000;
+
+	 /// <summary>
+	 ///  The FormatMessage function formats a message string.
+	 /// </summary>
+	 [DllImport("kernel32.dll", CharSet = CharSet.Auto, SetLastError = true)]
+    internal static extern int FormatMessage(int dwFlags,
+                                                 ref long lpSource,
+                                                 int dwMessageId,
+                                                 int dwLanguageZId,
+                                                 string lpBuffer,
+                                                 int nSize,
+                                                 int Arguments);
+
+	 /// <summary>
+	 /// Get the message for the last error from the Windows API
+	 /// </summary>
+	 internal String ResultOfAPICall(String functionName)
+	 {
+		int dwRet = 0;
+		int iSuccess = 0;
+		String spErrorMessage = "";
+
+		spErrorMessage = new string(Convert.ToChar(0), 129);
+
+		// Read the error code first; any later call made with SetLastError can overwrite it, so it
+		// must come before FormatMessage.
+		iSuccess = Marshal.GetLastWin32Error();
+
+		long lpSource = 0;
+
+		dwRet = FormatMessage(FORMAT_MESSAGE_FROM_SYSTEM, ref lpSource,
+                                        iSuccess, 0, spErrorMessage, 128, 0);
+
+		// remove trailing cr/lf
+		if (dwRet > 2)
+		{
+		  // dwRet counts the characters written, ending in CR/LF. With dwRet 40, indices 38 and 39
+		  // are dropped. When dwRet is 2 or less nothing is removed, and the padding characters
+		  // stay in the text.
+		  spErrorMessage = spErrorMessage.Remove((dwRet - 2), 2);
+
+		}
+
+		// Result looks like "\r\nname\r\nResult = text\r\n".
+		spErrorMessage = ("\r\n" + functionName + "\r\nResult = " + spErrorMessage + "\r\n");
+
+
+		return spErrorMessage;
+	 }
+
+  }
+
+}
