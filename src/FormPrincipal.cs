@@ -310,6 +310,9 @@ namespace TORVIRIA
         #region Métodos do formulário
         void PreencherColetas()
         {
+            // The list does not tell the binding when it changes, so its position is refreshed
+            // before the controls are bound to it again.
+            ((CurrencyManager)BindingContext[interfaceUSB.ColetasRealizadas]).Refresh();
             dgvColetas.DataSource = null;
             dgvColetas.DataSource = interfaceUSB.ColetasRealizadas;
             cbbColetas.DataSource = null;
@@ -343,9 +346,9 @@ namespace TORVIRIA
         }
 
         /// <summary>
-        /// These bounds only ever widen. primeiraMedida starts at DateTime.MaxValue and
-        /// ultimaMedida at DateTime.MinValue, so the first reading sets both. They are never reset,
-        /// so readings from earlier calls still count in the range.
+        /// Widens the bounds to take in the reading. Each caller resets primeiraMedida to
+        /// DateTime.MaxValue and ultimaMedida to DateTime.MinValue first, so the first reading sets
+        /// both and readings from earlier calls do not count in the range.
         /// </summary>
         void TesteHorario(Medida medida)
         {
@@ -384,6 +387,8 @@ namespace TORVIRIA
                 // at least one reading, so menor is always replaced.
                 float maior = 0;
                 float menor = float.MaxValue;
+                primeiraMedida = DateTime.MaxValue;
+                ultimaMedida = DateTime.MinValue;
 
                 foreach (Medida m in coleta.MedidasLidas)
                 {
@@ -542,6 +547,8 @@ namespace TORVIRIA
 
                 dgvMedidas.DataSource = null;
 
+                primeiraMedida = DateTime.MaxValue;
+                ultimaMedida = DateTime.MinValue;
                 foreach (Medida m in coleta.MedidasLidas)
                 {
                     TesteHorario(m);
@@ -588,8 +595,9 @@ namespace TORVIRIA
         }
 
         /// <summary>
-        /// Runs only on the first visit to the tab. Setting SelectedIndex to 0 throws when there
-        /// are no collections, and that is caught.
+        /// Runs only on the first visit to the tab. A collection already chosen, say by a double
+        /// click on Coletas, stays; else the first is chosen. Setting SelectedIndex to 0 throws when
+        /// there are no collections, and that is caught.
         /// </summary>
         private void tabMedidas_Enter(object sender, EventArgs e)
         {
@@ -597,7 +605,8 @@ namespace TORVIRIA
             {
                 try
                 {
-                    cbbColetas.SelectedIndex = 0;
+                    if (cbbColetas.SelectedIndex < 0)
+                        cbbColetas.SelectedIndex = 0;
                 }
                 catch { }
 

@@ -201,8 +201,9 @@ namespace TORVIRIA
                     outputReportBuffer = new byte[MyHid.Capabilities.OutputReportByteLength];
                     comUSBAtual = tarefa;
                     estadoComUSB = 0;
-                    // Sends the first request directly. Later steps run from the receive event.
-                    USBReceived();
+                    // The first request, like every later step, is sent from the receive event, so
+                    // that no reply is handled before the step that sent it has moved on.
+                    IniciaComando();
                 }
                 else
                     RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, tarefa, "Equipamento não encontrado"));
@@ -304,11 +305,12 @@ namespace TORVIRIA
         }
 
         /// <summary>
-        /// Runs one step of the current command and is called once from ReadValues to send the
-        /// first request, then again for every reply event. For each command, state 0 sends the
-        /// request and later states read inputReportBuffer and either send the next request or
-        /// finish. temNovoDadoUSB is treated as the sign that inputReportBuffer holds a reply that
-        /// has not been used yet, so each state clears it once it has used the data.
+        /// Runs one step of the current command from the receive event: once when ReadValues
+        /// starts the command, to send the first request, then again for every reply. For each
+        /// command, state 0 sends the request and later states read inputReportBuffer and either
+        /// send the next request or finish. temNovoDadoUSB is treated as the sign that
+        /// inputReportBuffer holds a reply that has not been used yet, so each state clears it once
+        /// it has used the data.
         /// </summary>
         private void USBReceived()
         {
