@@ -24,6 +24,7 @@ namespace TORVIRIA
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.AjustarRelogioMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.LimparMemoriaMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.calibraçãoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.sobreToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabAnalise = new System.Windows.Forms.TabPage();
             this.gbxAnalise = new System.Windows.Forms.GroupBox();
@@ -92,6 +93,7 @@ namespace TORVIRIA
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.AjustarRelogioMenuItem,
             this.LimparMemoriaMenuItem,
+            this.calibraçãoToolStripMenuItem,
             this.sobreToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -114,6 +116,13 @@ namespace TORVIRIA
             this.LimparMemoriaMenuItem.Size = new System.Drawing.Size(127, 20);
             this.LimparMemoriaMenuItem.Text = "Limpar Memória";
             this.LimparMemoriaMenuItem.Click += new System.EventHandler(this.confuToolStripMenuItem_Click);
+            // 
+            // calibraçãoToolStripMenuItem
+            // 
+            this.calibraçãoToolStripMenuItem.Name = "calibraçãoToolStripMenuItem";
+            this.calibraçãoToolStripMenuItem.Size = new System.Drawing.Size(77, 20);
+            this.calibraçãoToolStripMenuItem.Text = "Calibração";
+            this.calibraçãoToolStripMenuItem.Click += new System.EventHandler(this.calibraçãoToolStripMenuItem_Click);
             // 
             // sobreToolStripMenuItem
             // 
@@ -668,6 +677,7 @@ namespace TORVIRIA
         private System.Windows.Forms.ToolStripMenuItem AjustarRelogioMenuItem;
         private System.Windows.Forms.ToolStripMenuItem sobreToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem LimparMemoriaMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem calibraçãoToolStripMenuItem;
         private System.Windows.Forms.TabPage tabAnalise;
         private System.Windows.Forms.TabPage tabColetas;
         private System.Windows.Forms.TextBox tbxNomeLocal;
