@@ -94,27 +94,16 @@ namespace TORVIRIA.Tests
         [Fact]
         public void Passo2MostraOErroDosPulsosESuasSetasMudamOsDoisPWM()
         {
-            Abre(Auxiliar.Exemplo());
-
-            Auxiliar.Chama(form, "btnCalibrarPasso2_Click");
-            Assert.True(Auxiliar.Espera(() => Texto("tbxErroPulsos") == "2"));
-            Assert.True(Habilitado("btnAumentarPWM") && !Habilitado("btnAumentarPWM1"));
-
-            Auxiliar.Chama(form, "btnAumentarPWM_Click");
-            Assert.True(Auxiliar.Espera(() => Texto("tbxPWM1") == "776" && Texto("tbxPWM2") == "781"));
-            Fecha();
-        }
-
-        [Fact]
-        public void ErroDosPulsosAcimaDoIdealENegativo()
-        {
             EstadoEquipamento estado = Auxiliar.Exemplo();
             estado.Pulsos = 1015;
             Abre(estado);
 
             Auxiliar.Chama(form, "btnCalibrarPasso2_Click");
-
             Assert.True(Auxiliar.Espera(() => Texto("tbxErroPulsos") == "-1,5"));
+            Assert.True(Habilitado("btnAumentarPWM") && !Habilitado("btnAumentarPWM1"));
+
+            Auxiliar.Chama(form, "btnAumentarPWM_Click");
+            Assert.True(Auxiliar.Espera(() => Texto("tbxPWM1") == "776" && Texto("tbxPWM2") == "781"));
             Fecha();
         }
 

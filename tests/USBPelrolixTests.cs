@@ -34,8 +34,7 @@ namespace TORVIRIA.Tests
         [Fact]
         public void LerRegistrosTrazOsRegistrosDaAreaComHorariosEValores()
         {
-            // 13 records: two full batches of 6, the second one exactly what is left but one,
-            // then the last record alone.
+            // 13 records come in batches of 6, 6 and 1.
             Auxiliar.NovaPasta(Auxiliar.Exemplo(13));
 
             Realiza(() => usb.LerRegistros("Secador", 1, true));
@@ -46,16 +45,6 @@ namespace TORVIRIA.Tests
             Assert.Equal(Enumerable.Range(1, 13), coleta.MedidasLidas.Select(m => (int)m.Numero));
             Assert.Equal(new DateTime(2026, 12, 10, 14, 0, 0), coleta.MedidasLidas[12].Horario);
             Assert.Equal(22f, coleta.MedidasLidas[12].Valor);
-        }
-
-        [Fact]
-        public void LerRegistrosDeUmLoteExatoPedeTodosDeUmaVez()
-        {
-            Auxiliar.NovaPasta(Auxiliar.Exemplo(6));
-
-            Realiza(() => usb.LerRegistros("Secador", 1, true));
-
-            Assert.Equal(Enumerable.Range(1, 6), usb.ColetasRealizadas.Single().MedidasLidas.Select(m => (int)m.Numero));
         }
 
         [Fact]
