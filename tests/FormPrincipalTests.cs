@@ -59,6 +59,16 @@ namespace TORVIRIA.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Types a time range on the Medidas tab and runs Buscar.
+        /// </summary>
+        private void Busca(string inicio, string fim)
+        {
+            Controle<MaskedTextBox>("txtHoraInicio").Text = inicio;
+            Controle<MaskedTextBox>("txtHoraFim").Text = fim;
+            Auxiliar.Chama(form, "btnBuscar_Click");
+        }
+
         [Fact]
         public void InicioCarregaAsColetasSalvas()
         {
@@ -190,10 +200,8 @@ namespace TORVIRIA.Tests
             Salva(Coleta("Secador", 14));
             Abre();
             Escolhe(0);
-            Controle<MaskedTextBox>("txtHoraInicio").Text = "08:30";
-            Controle<MaskedTextBox>("txtHoraFim").Text = "09:30";
 
-            Auxiliar.Chama(form, "btnBuscar_Click");
+            Busca("08:30", "09:30");
 
             List<Medida> filtradas = Controle<Coletas>("coletaFiltrada").MedidasLidas;
             Assert.Equal(new[] { 11f, 12f }, filtradas.Select(m => m.Valor));
@@ -209,11 +217,10 @@ namespace TORVIRIA.Tests
             Salva(Coleta("Secador", 3));
             Abre();
             Escolhe(0);
-            Controle<MaskedTextBox>("txtHoraFim").Text = "99:99";
 
             using (Mensagens mensagens = new Mensagens())
             {
-                Auxiliar.Chama(form, "btnBuscar_Click");
+                Busca("08:00", "99:99");
                 Assert.True(mensagens.Espera("Informe um intervalo de tempo válido!"));
             }
             form.Close();
@@ -226,9 +233,7 @@ namespace TORVIRIA.Tests
             Salva(Coleta("Secador", 14));
             Abre();
             Escolhe(0);
-            Controle<MaskedTextBox>("txtHoraInicio").Text = "09:00";
-            Controle<MaskedTextBox>("txtHoraFim").Text = "10:01";
-            Auxiliar.Chama(form, "btnBuscar_Click");
+            Busca("09:00", "10:01");
 
             Auxiliar.Chama(form, "btnAnalisar_Click_1");
 
@@ -249,9 +254,7 @@ namespace TORVIRIA.Tests
             Salva(Coleta("Secador", 3));
             Abre();
             Escolhe(0);
-            Controle<MaskedTextBox>("txtHoraInicio").Text = "23:00";
-            Controle<MaskedTextBox>("txtHoraFim").Text = "23:30";
-            Auxiliar.Chama(form, "btnBuscar_Click");
+            Busca("23:00", "23:30");
 
             using (Mensagens mensagens = new Mensagens())
             {
