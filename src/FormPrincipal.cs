@@ -566,17 +566,18 @@ namespace TORVIRIA
                                                         primeiraMedida.Year);
                 txtHoraInicio.Text = Convert.ToString(vetor[0] + ":" + vetor[1]);
 
-                string horaFim = Convert.ToString(ultimaMedida.TimeOfDay);
+                // The end is one minute after the last reading because btnBuscar uses an
+                // exclusive upper bound. For example, a last reading at 14:37:20 gives "14:38",
+                // and one at 23:59 gives the next day at "00:00", which keeps that reading inside
+                // the range.
+                DateTime fim = ultimaMedida.AddMinutes(1);
+                string horaFim = Convert.ToString(fim.TimeOfDay);
                 vetor = horaFim.Split(':');
 
-                dateFim.Value = Convert.ToDateTime(ultimaMedida.Day + "/" +
-                                                    ultimaMedida.Month + "/" +
-                                                    ultimaMedida.Year);
-                // One minute is added to the end time because btnBuscar uses an exclusive upper
-                // bound. For example, a last reading at 14:37:20 gives "14:38", which keeps that
-                // reading inside the range.
-                txtHoraFim.Text = Convert.ToString("" + vetor[0] + ":" +
-                                 (Convert.ToInt16(vetor[1]) + 1));
+                dateFim.Value = Convert.ToDateTime(fim.Day + "/" +
+                                                    fim.Month + "/" +
+                                                    fim.Year);
+                txtHoraFim.Text = Convert.ToString("" + vetor[0] + ":" + vetor[1]);
 
                 coletaFiltrada.Area = coleta.Area;
                 coletaFiltrada.Data = coleta.Data;

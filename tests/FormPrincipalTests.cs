@@ -211,6 +211,24 @@ namespace TORVIRIA.Tests
         }
 
         [Fact]
+        public void BuscarNoIntervaloPreenchidoGuardaAUltimaMedidaAs2359()
+        {
+            Auxiliar.NovaPasta(null);
+            Salva(new Coletas("Noite", 4, DateTime.Now, new List<Medida> {
+                new Medida { Area = 4, Numero = 1, Escala = 1, Valor = 20, Horario = new DateTime(2026, 11, 21, 23, 10, 0) },
+                new Medida { Area = 4, Numero = 2, Escala = 1, Valor = 21.75f, Horario = new DateTime(2026, 11, 21, 23, 59, 0) } }));
+            Abre();
+            Escolhe(0);
+
+            Assert.Equal(new DateTime(2026, 11, 22), Controle<DateTimePicker>("dateFim").Value.Date);
+            Assert.Equal("00:00", Controle<MaskedTextBox>("txtHoraFim").Text);
+            Auxiliar.Chama(form, "btnBuscar_Click");
+
+            Assert.Equal(2, Controle<Coletas>("coletaFiltrada").MedidasLidas.Count);
+            form.Close();
+        }
+
+        [Fact]
         public void BuscarComHorarioInvalidoAvisa()
         {
             Auxiliar.NovaPasta(null);
