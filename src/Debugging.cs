@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Text;
 
 //Função usada para obter a ultima mensagem do erro
 namespace TORVIRIA
@@ -14,6 +15,11 @@ namespace TORVIRIA
 	 internal const short FORMAT_MESSAGE_FROM_SYSTEM = 0x1000;
 
 	 /// <summary>
+	 ///  Leave insert markers such as %1 as they are, since no arguments are passed
+	 /// </summary>
+	 internal const short FORMAT_MESSAGE_IGNORE_INSERTS = 0x200;
+
+	 /// <summary>
 	 ///  The FormatMessage function formats a message string.
 	 /// </summary>
 	 [DllImport("kernel32.dll", CharSet = CharSet.Auto, SetLastError = true)]
@@ -21,7 +27,7 @@ namespace TORVIRIA
                                                  ref long lpSource,
                                                  int dwMessageId,
                                                  int dwLanguageZId,
-                                                 string lpBuffer,
+                                                 StringBuilder lpBuffer,
                                                  int nSize,
                                                  int Arguments);
 
@@ -34,7 +40,8 @@ namespace TORVIRIA
 		int iSuccess = 0;
 		String spErrorMessage = "";
 
-		spErrorMessage = new string(Convert.ToChar(0), 129);
+		// The system writes the message into this buffer, which holds 128 characters and the NUL.
+		StringBuilder mensagem = new StringBuilder(129);
 
 		// Read the error code first; any later call made with SetLastError can overwrite it, so it
 		// must come before FormatMessage.
@@ -42,15 +49,15 @@ namespace TORVIRIA
 
 		long lpSource = 0;
 
-		dwRet = FormatMessage(FORMAT_MESSAGE_FROM_SYSTEM, ref lpSource,
-                                        iSuccess, 0, spErrorMessage, 128, 0);
+		dwRet = FormatMessage(FORMAT_MESSAGE_FROM_SYSTEM | FORMAT_MESSAGE_IGNORE_INSERTS, ref lpSource,
+                                        iSuccess, 0, mensagem, 128, 0);
+		spErrorMessage = mensagem.ToString();
 
 		// remove trailing cr/lf
 		if (dwRet > 2)
 		{
 		  // dwRet counts the characters written, ending in CR/LF. With dwRet 40, indices 38 and 39
-		  // are dropped. When dwRet is 2 or less nothing is removed, and the padding characters
-		  // stay in the text.
+		  // are dropped. When dwRet is 2 or less nothing is removed.
 		  spErrorMessage = spErrorMessage.Remove((dwRet - 2), 2);
 
 		}

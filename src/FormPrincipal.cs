@@ -653,7 +653,8 @@ namespace TORVIRIA
 
         /// <summary>
         /// Keeps readings in the half-open range [start, end). A reading exactly at the end minute
-        /// is left out. Only FormatException from the typed times is caught.
+        /// is left out. A typed time that is not a time, or has no ':' to split on, is refused with
+        /// a message; with no collection chosen there is nothing to search.
         /// </summary>
         private void btnBuscar_Click(object sender, EventArgs e)
         {
@@ -680,6 +681,8 @@ namespace TORVIRIA
 
                 List<Medida> lstMedidasFiltradas = new List<Medida>();
                 Coletas coleta = (Coletas)cbbColetas.SelectedItem;
+                if (coleta == null)
+                    return;
 
                 foreach (Medida medida in coleta.MedidasLidas)
                 {
@@ -698,7 +701,7 @@ namespace TORVIRIA
                 btnAnalisar.Enabled = true;
                 dgvMedidas.Columns[4].HeaderText = "Valor (%)";
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is IndexOutOfRangeException)
             {
                 MessageBox.Show("Informe um intervalo de tempo válido!", "ERRO",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);

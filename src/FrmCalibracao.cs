@@ -59,10 +59,11 @@ namespace TORVIRIA
                     else
                     {
                         frase = "Erro ao comunicar com o equipamento";
+                        MyMarshalToForm(actionsForm.mostraMensagem, frase);
                     }
                     // Runs on both success and failure of the read. preencheColetas and
                     // habilitaBtnColetar have no case in AccessForm, so these calls change nothing
-                    // on this form.
+                    // on this form; a failure is shown through mostraMensagem above.
                     MyMarshalToForm(actionsForm.habilitaBtnColetar, frase);
                     break;
                 case USBPelrolix.ComUSB.LimpaRegistros:
@@ -142,8 +143,8 @@ namespace TORVIRIA
                     }
                     else
                     {
-                        // A failed PWM read sets a message but shows nothing.
                         frase = "Erro ao comunicar com o equipamento";
+                        MyMarshalToForm(actionsForm.mostraMensagem, frase);
                     }
                     break;
                 case USBPelrolix.ComUSB.LeMedMedias:
@@ -585,9 +586,8 @@ namespace TORVIRIA
 
         private void pWM1AumentaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Either step button being enabled is enough, so this shortcut can send a PWM1 change
-            // even when no step is running.
-            if (btnCalibrarPasso1.Enabled || btnCalibrarPasso2.Enabled)
+            // Works only while the PWM1 arrows are enabled, that is while step 1 runs.
+            if (btnAumentarPWM1.Enabled)
             {
                 btnAumentarPWM1_Click(sender, e);
             }
@@ -595,7 +595,7 @@ namespace TORVIRIA
 
         private void pWM1DiminuirToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (btnCalibrarPasso1.Enabled || btnCalibrarPasso2.Enabled)
+            if (btnDiminuirPWM1.Enabled)
             {
                 btnDiminuirPWM1_Click(sender, e);
             }

@@ -8,7 +8,7 @@ namespace TORVIRIA
     /// <summary>
     /// HID wrapper for the instrument. Each public method starts one command through ReadValues.
     /// USBReceived then drives the command step by step as replies arrive, and the end is reported
-    /// once through USBComandoRealizado, or not at all on paths that finish without raising it.
+    /// once through USBComandoRealizado, with a false status when a reply did not come.
     /// </summary>
     class USBPelrolix : InterfaceHID
     {
@@ -121,10 +121,10 @@ namespace TORVIRIA
         /// </summary>
         private byte[] quantValores = new byte[SettingsUSB.Default.QuantAreas];
         /// <summary>
-        /// 1-based number of the next record to request in the area being read. As a byte it limits
-        /// a read to 255 records.
+        /// 1-based number of the next record to request in the area being read. An int, so that the
+        /// step past record 255 gives 256 and ends the read.
         /// </summary>
-        private byte numeroRegistro = 0;
+        private int numeroRegistro = 0;
         /// <summary>
         /// Starts with room for 1,000,000 bytes so that a full memory read does not keep growing
         /// the list.
@@ -210,7 +210,11 @@ namespace TORVIRIA
 
             }
             else
-                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, tarefa, "USB ocupada"));
+            {
+                // The refusal is not the end of the command that is running, so the busy flag is
+                // left set.
+                if (USBComandoRealizado != null) USBComandoRealizado(this, new USBComandoEventArgs(false, tarefa, "USB ocupada"));
+            }
         }
 
         /// <summary>
@@ -328,6 +332,12 @@ namespace TORVIRIA
                             estadoComUSB++;
                             break;
                         case 1:
+                            if (!temNovoDadoUSB)
+                            {
+                                comUSBAtual = ComUSB.None;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.LeRegistros, ""));
+                                break;
+                            }
                             for (int i = 0; i < SettingsUSB.Default.QuantAreas; i++)
                                 quantValores[i] = inputReportBuffer[i + 1];
                             // Cleared here so that state 2 does not read the count reply as a
@@ -346,6 +356,13 @@ namespace TORVIRIA
                                 AdicionaMedidasLidas(inputReportBuffer);
                                 temNovoDadoUSB = false;
                             } 
+                            else if (numeroRegistro > 1)
+                            {
+                                // A batch was asked for and its reply did not come.
+                                comUSBAtual = ComUSB.None;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.LeRegistros, ""));
+                                break;
+                            }
                             // Envia proximo 
                             if (numeroRegistro <= quantValores[areaColeta - 1])
                             {
@@ -357,7 +374,7 @@ namespace TORVIRIA
                                 // count. The area is 1-based and is used as area minus 1 to index
                                 // quantValores, so it must be between 1 and QuantAreas.
                                 outputReportBuffer[3] = (byte)areaColeta;
-                                outputReportBuffer[5] = numeroRegistro;
+                                outputReportBuffer[5] = (byte)numeroRegistro;
                                 // Full batches of QuantValores are asked for while enough remain,
                                 // and the last batch asks for exactly what is left. With a batch
                                 // size of 10 and 25 records, the requests are 1 to 10, then 11 to
@@ -458,6 +475,11 @@ namespace TORVIRIA
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.LimpaRegistros, ""));
 
                             }
+                            else
+                            {
+                                comUSBAtual = ComUSB.None;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.LimpaRegistros, ""));
+                            }
                             break;
                     }
                     break;
@@ -481,6 +503,11 @@ namespace TORVIRIA
                                 comUSBAtual = ComUSB.None;
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.Calibra, ""));
 
+                            }
+                            else
+                            {
+                                comUSBAtual = ComUSB.None;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.Calibra, ""));
                             }
                             break;
                     }
@@ -511,6 +538,11 @@ namespace TORVIRIA
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.AjustaRelogio, ""));
 
                             }
+                            else
+                            {
+                                comUSBAtual = ComUSB.None;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.AjustaRelogio, ""));
+                            }
                             break;
                     }
 
@@ -536,6 +568,11 @@ namespace TORVIRIA
                                 comUSBAtual = ComUSB.None;
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.LeQuantRegistros, ""));
                             }
+                            else
+                            {
+                                comUSBAtual = ComUSB.None;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.LeQuantRegistros, ""));
+                            }
                             break;
                     }
                     break;
@@ -559,6 +596,11 @@ namespace TORVIRIA
                                 comUSBAtual = ComUSB.None;
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.LimpaMemoria, ""));
 
+                            }
+                            else
+                            {
+                                comUSBAtual = ComUSB.None;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.LimpaMemoria, ""));
                             }
                             break;
                     }
@@ -584,7 +626,7 @@ namespace TORVIRIA
 
                             // Envia o comando
                             ExchangeInputReports(ref inputReportBuffer, outputReportBuffer);
-                            endereco++;
+                            endereco += 64;
                             estadoComUSB++;
                             break;
                         case 1:
@@ -743,7 +785,7 @@ namespace TORVIRIA
 
                                 // Envia o comando
                                 ExchangeInputReports(ref inputReportBuffer, outputReportBuffer);
-                                endereco++;
+                                endereco += 64;
                                 estadoComUSB++;
 
                             }
@@ -821,13 +863,14 @@ namespace TORVIRIA
                                 ValorPWM1 += inputReportBuffer[2];
                                 ValorPWM2 = inputReportBuffer[3] << 8;
                                 ValorPWM2 += inputReportBuffer[4];
-                                // The event is raised only when a reply arrived.
+                                // The event is raised with a true status only when a reply arrived.
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.IniciaMedMedia, ""));
                             }
                             else
                             {
                                 ValorPWM1 = null;
                                 ValorPWM2 = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.IniciaMedMedia, ""));
                             }
 
                             break;
@@ -863,6 +906,7 @@ namespace TORVIRIA
                             {
                                 ValorPWM1 = null;
                                 ValorPWM2 = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.IniciaMedPulsos, ""));
                             }
 
                             break;
@@ -907,6 +951,7 @@ namespace TORVIRIA
                             {
                                 comUSBAtual = ComUSB.None;
                                 ValorPWM1 = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.MudaPWM, ""));
                             }
                             break;
                         case 2:
@@ -930,7 +975,8 @@ namespace TORVIRIA
                             else
                             {
                                 comUSBAtual = ComUSB.None;
-                                ValorPWM1 = null;
+                                ValorPWM2 = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.MudaPWM, ""));
                             }
                             break;
 
@@ -958,7 +1004,10 @@ namespace TORVIRIA
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.MudaPWM, ""));
                             }
                             else
+                            {
                                 ValorPWM1 = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.MudaPWM, ""));
+                            }
 
                             break;
 
@@ -998,6 +1047,7 @@ namespace TORVIRIA
                             {
                                 comUSBAtual = ComUSB.None;
                                 ValorPWM1 = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.MudaPWM, ""));
                             }
 
                             break;
@@ -1020,7 +1070,8 @@ namespace TORVIRIA
                             else
                             {
                                 comUSBAtual = ComUSB.None;
-                                ValorPWM1 = null;
+                                ValorPWM2 = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.MudaPWM, ""));
                             }
                             break;
                         case 3:
@@ -1042,7 +1093,10 @@ namespace TORVIRIA
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.MudaPWM, ""));
                             }
                             else
+                            {
                                 ValorPWM1 = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.MudaPWM, ""));
+                            }
                             break;
                     }
                     break;
@@ -1081,6 +1135,7 @@ namespace TORVIRIA
                             {
                                 comUSBAtual = ComUSB.None;
                                 ValorPWM1 = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.MudaPWM, ""));
                             }
                             break;
                         case 2:
@@ -1102,7 +1157,10 @@ namespace TORVIRIA
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.MudaPWM, ""));
                             }
                             else
+                            {
                                 ValorPWM1 = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.MudaPWM, ""));
+                            }
 
                             break;
 
@@ -1142,6 +1200,7 @@ namespace TORVIRIA
                             {
                                 comUSBAtual = ComUSB.None;
                                 ValorPWM1 = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.MudaPWM, ""));
                             }
 
                             break;
@@ -1165,7 +1224,10 @@ namespace TORVIRIA
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.MudaPWM, ""));
                             }
                             else
+                            {
                                 ValorPWM1 = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.MudaPWM, ""));
+                            }
                             break;
                     }
                     break;
@@ -1204,6 +1266,7 @@ namespace TORVIRIA
                             {
                                 comUSBAtual = ComUSB.None;
                                 ValorPWM2 = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.MudaPWM, ""));
                             }
                             break;
                         case 2:
@@ -1225,7 +1288,10 @@ namespace TORVIRIA
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.MudaPWM, ""));
                             }
                             else
+                            {
                                 ValorPWM2 = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.MudaPWM, ""));
+                            }
                             break;
                     }
 
@@ -1264,6 +1330,7 @@ namespace TORVIRIA
                             {
                                 comUSBAtual = ComUSB.None;
                                 ValorPWM2 = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.MudaPWM, ""));
                             }
 
                             break;
@@ -1287,7 +1354,10 @@ namespace TORVIRIA
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.MudaPWM, ""));
                             }
                             else
+                            {
                                 ValorPWM2 = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.MudaPWM, ""));
+                            }
                             break;
                     }
                     break;
@@ -1318,7 +1388,11 @@ namespace TORVIRIA
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.LePWM, ""));
                             }
                             else
-                                ValorMedia = null;
+                            {
+                                ValorPWM1 = null;
+                                ValorPWM2 = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.LePWM, ""));
+                            }
                             break;
                     }
 
@@ -1372,7 +1446,11 @@ namespace TORVIRIA
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.MudaPWM, ""));
                             }
                             else
-                                ValorMedia = null;
+                            {
+                                ValorPWM1 = null;
+                                ValorPWM2 = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.MudaPWM, ""));
+                            }
                             break;
                     }
                     break;
@@ -1401,7 +1479,10 @@ namespace TORVIRIA
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.LeMedMedias, ""));
                             }
                             else
+                            {
                                 ValorMedia = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.LeMedMedias, ""));
+                            }
                             break;
                     }
 
@@ -1436,7 +1517,10 @@ namespace TORVIRIA
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.LeMedPulsos, ""));
                             }
                             else
+                            {
                                 ValorPulsos = null;
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.LeMedPulsos, ""));
+                            }
                             break;
                     }
 
@@ -1463,6 +1547,8 @@ namespace TORVIRIA
                                 temNovoDadoUSB = false;
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.FinalizaCal, ""));
                             }
+                            else
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.FinalizaCal, ""));
 
                             break;
                     }
@@ -1493,6 +1579,8 @@ namespace TORVIRIA
 
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.AjustaOffset, ""));
                             }
+                            else
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.AjustaOffset, ""));
 
                             break;
                     }
@@ -1519,6 +1607,8 @@ namespace TORVIRIA
 
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.ZeraOffset, ""));
                             }
+                            else
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.ZeraOffset, ""));
 
                             break;
                     }
@@ -1555,6 +1645,8 @@ namespace TORVIRIA
 
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.GravaNumSerial, ""));
                             }
+                            else
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.GravaNumSerial, ""));
 
                             break;
                     }
@@ -1590,6 +1682,8 @@ namespace TORVIRIA
 
                                 RaiseUSBComandoRealizado(this, new USBComandoEventArgs(true, ComUSB.LeNumSerial, ""));
                             }
+                            else
+                                RaiseUSBComandoRealizado(this, new USBComandoEventArgs(false, ComUSB.LeNumSerial, ""));
 
                             break;
                     }

@@ -96,6 +96,18 @@ namespace TORVIRIA.Tests
         }
 
         [Fact]
+        public void InicioComArquivoDeOutroTipoNaoCarregaNada()
+        {
+            Auxiliar.NovaPasta(null);
+            SerializeObjects.SerializaBin("\\medidas.bin", new List<string> { "Secador" });
+
+            Abre();
+
+            Assert.Equal(0, Controle<DataGridView>("dgvColetas").Rows.Count);
+            form.Close();
+        }
+
+        [Fact]
         public void NovaColetaLeOLocalESalva()
         {
             Auxiliar.NovaPasta(Auxiliar.Exemplo(4));
@@ -240,7 +252,12 @@ namespace TORVIRIA.Tests
             {
                 Busca("08:00", "99:99");
                 Assert.True(mensagens.Espera("Informe um intervalo de tempo válido!"));
+
+                // With the only collection deleted, nothing is chosen and nothing is found.
+                Auxiliar.Chama(form, "btnApagarColeta_Click");
+                Busca("08:00", "09:00");
             }
+            Assert.Equal(0, Controle<DataGridView>("dgvMedidas").Rows.Count);
             form.Close();
         }
 

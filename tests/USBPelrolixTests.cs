@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Xunit;
 
@@ -48,6 +49,36 @@ namespace TORVIRIA.Tests
         }
 
         [Fact]
+        public void LerRegistrosDeAreaCom255RegistrosTrazTodosETermina()
+        {
+            Auxiliar.NovaPasta(Auxiliar.Exemplo(255));
+
+            Realiza(() => usb.LerRegistros("Secador", 1, true));
+
+            Assert.Equal(255, usb.ColetasRealizadas.Single().MedidasLidas.Count);
+        }
+
+        [Fact]
+        public void ComandoRecusadoComOutroEmCursoNaoLiberaAUSB()
+        {
+            Auxiliar.NovaPasta(Auxiliar.Exemplo());
+            // The replies are handled under this lock, so while the test holds it the read started
+            // here cannot go on.
+            object trava = typeof(InterfaceHID).GetField("trava", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(usb);
+            USBPelrolix.USBComandoEventArgs recusa;
+            lock (trava)
+            {
+                usb.LerRegistros("Secador", 1, true);
+                recusa = Executa(usb.IniciaMedidaMedia);
+                Assert.True(usb.EstaOcupado);
+            }
+
+            Assert.Equal("USB ocupada", recusa.Message);
+            Assert.True(Auxiliar.Espera(() => !usb.EstaOcupado));
+            Assert.Equal(14, usb.ColetasRealizadas.Single().MedidasLidas.Count);
+        }
+
+        [Fact]
         public void LerRegistrosDeAreaVaziaNaoCriaColeta()
         {
             Auxiliar.NovaPasta(Auxiliar.Exemplo());
@@ -87,9 +118,13 @@ namespace TORVIRIA.Tests
             Realiza(usb.EscreveMemoria);
             Realiza(usb.LeValorMemoria);
             Assert.Equal(new byte[] { 0xFF, 0xAA, 0 }, lida.Take(3));
+            // Each request reads the next 64 bytes, so byte n of the memory is item n.
+            Assert.Equal(SettingsUSB.Default.TamMemoria, lida.Count);
+            Assert.Equal(new byte[] { 0, 0xFF, 0xAA, 0 }, lida.Skip(254).Take(4));
 
             Realiza(usb.TesteMemoria);
             Assert.Equal(new byte[] { 0xFF, 0xAA, 0 }, lida.Take(3));
+            Assert.Equal(new byte[] { 0, 0xFF, 0xAA, 0 }, lida.Skip(254).Take(4));
             Realiza(usb.LeValorMemoria);
             Assert.All(lida, b => Assert.Equal(0, b));
         }
