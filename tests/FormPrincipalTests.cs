@@ -177,7 +177,7 @@ namespace TORVIRIA.Tests
         public void MedidasDaColetaEscolhidaComDataEHorario()
         {
             Auxiliar.NovaPasta(null);
-            Salva(Coleta("Secador", 14));
+            Salva(Coleta("Secador", 14), Coleta("Silo", 2));
             Abre();
 
             Escolhe(0);
@@ -186,6 +186,10 @@ namespace TORVIRIA.Tests
             Assert.Equal(new DateTime(2026, 12, 10), Controle<DateTimePicker>("dateInicio").Value.Date);
             Assert.Equal("08:00", Controle<MaskedTextBox>("txtHoraInicio").Text);
             Assert.Equal("14:31", Controle<MaskedTextBox>("txtHoraFim").Text);
+
+            // The range is the chosen collection's own, not widened by the one chosen before.
+            Escolhe(1);
+            Assert.Equal("08:31", Controle<MaskedTextBox>("txtHoraFim").Text);
             form.Close();
         }
 
