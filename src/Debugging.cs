@@ -26,7 +26,7 @@ namespace TORVIRIA
     internal static extern int FormatMessage(int dwFlags,
                                                  ref long lpSource,
                                                  int dwMessageId,
-                                                 int dwLanguageZId,
+                                                 int dwLanguageId,
                                                  StringBuilder lpBuffer,
                                                  int nSize,
                                                  int Arguments);
@@ -37,7 +37,7 @@ namespace TORVIRIA
 	 internal String ResultOfAPICall(String functionName)
 	 {
 		int dwRet = 0;
-		int iSuccess = 0;
+		int errorCode = 0;
 		String spErrorMessage = "";
 
 		// The system writes the message into this buffer, which holds 128 characters and the NUL.
@@ -45,12 +45,12 @@ namespace TORVIRIA
 
 		// Read the error code first; any later call made with SetLastError can overwrite it, so it
 		// must come before FormatMessage.
-		iSuccess = Marshal.GetLastWin32Error();
+		errorCode = Marshal.GetLastWin32Error();
 
 		long lpSource = 0;
 
 		dwRet = FormatMessage(FORMAT_MESSAGE_FROM_SYSTEM | FORMAT_MESSAGE_IGNORE_INSERTS, ref lpSource,
-                                        iSuccess, 0, mensagem, 128, 0);
+                                        errorCode, 0, mensagem, 128, 0);
 		spErrorMessage = mensagem.ToString();
 
 		// remove trailing cr/lf

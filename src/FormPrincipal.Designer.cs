@@ -107,7 +107,7 @@ namespace TORVIRIA
             this.AjustarRelogioMenuItem.Name = "AjustarRelogioMenuItem";
             this.AjustarRelogioMenuItem.Size = new System.Drawing.Size(122, 20);
             this.AjustarRelogioMenuItem.Text = "Ajustar Relógio";
-            this.AjustarRelogioMenuItem.Click += new System.EventHandler(this.arquivoToolStripMenuItem_Click);
+            this.AjustarRelogioMenuItem.Click += new System.EventHandler(this.AjustarRelogioMenuItem_Click);
             // 
             // LimparMemoriaMenuItem
             // 
@@ -115,7 +115,7 @@ namespace TORVIRIA
             this.LimparMemoriaMenuItem.Name = "LimparMemoriaMenuItem";
             this.LimparMemoriaMenuItem.Size = new System.Drawing.Size(127, 20);
             this.LimparMemoriaMenuItem.Text = "Limpar Memória";
-            this.LimparMemoriaMenuItem.Click += new System.EventHandler(this.confuToolStripMenuItem_Click);
+            this.LimparMemoriaMenuItem.Click += new System.EventHandler(this.LimparMemoriaMenuItem_Click);
             // 
             // calibraçãoToolStripMenuItem
             // 
@@ -602,7 +602,7 @@ namespace TORVIRIA
             this.btnAnalisar.Text = "Analisar";
             this.btnAnalisar.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnAnalisar.UseVisualStyleBackColor = true;
-            this.btnAnalisar.Click += new System.EventHandler(this.btnAnalisar_Click_1);
+            this.btnAnalisar.Click += new System.EventHandler(this.btnAnalisar_Click);
             // 
             // btnBuscar
             // 

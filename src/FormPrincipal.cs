@@ -479,7 +479,7 @@ namespace TORVIRIA
 
 
 
-        private void btnAnalisar_Click_1(object sender, EventArgs e)
+        private void btnAnalisar_Click(object sender, EventArgs e)
         {
             if (coletaFiltrada.MedidasLidas.Count != 0)
             {
@@ -708,7 +708,7 @@ namespace TORVIRIA
             }
         }
 
-        private void arquivoToolStripMenuItem_Click(object sender, EventArgs e)
+        private void AjustarRelogioMenuItem_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("Ajustar relógio do equipamento?", "Alerta",
                                     MessageBoxButtons.YesNo,
@@ -718,7 +718,7 @@ namespace TORVIRIA
             }
         }
 
-        private void confuToolStripMenuItem_Click(object sender, EventArgs e)
+        private void LimparMemoriaMenuItem_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("Apagar toda a memória do equipamento?", "Alerta",
                                 MessageBoxButtons.YesNo,

@@ -68,8 +68,8 @@ namespace TORVIRIA
             this.limparOffSetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.definirOffSetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.repetirToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.gravarOffsetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.limparNºSérieToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.gravarNºSérieToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.lerNºSérieToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.btnLerNumSerie = new System.Windows.Forms.Button();
             this.btnGravarNumSerie = new System.Windows.Forms.Button();
@@ -367,8 +367,8 @@ namespace TORVIRIA
             this.limparOffSetToolStripMenuItem,
             this.definirOffSetToolStripMenuItem,
             this.repetirToolStripMenuItem,
-            this.gravarOffsetToolStripMenuItem,
-            this.limparNºSérieToolStripMenuItem});
+            this.gravarNºSérieToolStripMenuItem,
+            this.lerNºSérieToolStripMenuItem});
             this.toolStripAtalhos.Name = "toolStripAtalhos";
             this.toolStripAtalhos.Size = new System.Drawing.Size(55, 20);
             this.toolStripAtalhos.Text = "Atalhos";
@@ -476,21 +476,21 @@ namespace TORVIRIA
             this.repetirToolStripMenuItem.Size = new System.Drawing.Size(239, 22);
             this.repetirToolStripMenuItem.Text = "Repetir";
             // 
-            // gravarOffsetToolStripMenuItem
+            // gravarNºSérieToolStripMenuItem
             // 
-            this.gravarOffsetToolStripMenuItem.Name = "gravarOffsetToolStripMenuItem";
-            this.gravarOffsetToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.G | System.Windows.Forms.Keys.Control)));
-            this.gravarOffsetToolStripMenuItem.Size = new System.Drawing.Size(239, 22);
-            this.gravarOffsetToolStripMenuItem.Text = "Gravar Nº Série";
-            this.gravarOffsetToolStripMenuItem.Click += new System.EventHandler(this.gravarOffsetToolStripMenuItem_Click);
+            this.gravarNºSérieToolStripMenuItem.Name = "gravarNºSérieToolStripMenuItem";
+            this.gravarNºSérieToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.G | System.Windows.Forms.Keys.Control)));
+            this.gravarNºSérieToolStripMenuItem.Size = new System.Drawing.Size(239, 22);
+            this.gravarNºSérieToolStripMenuItem.Text = "Gravar Nº Série";
+            this.gravarNºSérieToolStripMenuItem.Click += new System.EventHandler(this.gravarNºSérieToolStripMenuItem_Click);
             // 
-            // limparNºSérieToolStripMenuItem
+            // lerNºSérieToolStripMenuItem
             // 
-            this.limparNºSérieToolStripMenuItem.Name = "limparNºSérieToolStripMenuItem";
-            this.limparNºSérieToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.E | System.Windows.Forms.Keys.Control)));
-            this.limparNºSérieToolStripMenuItem.Size = new System.Drawing.Size(239, 22);
-            this.limparNºSérieToolStripMenuItem.Text = "Ler Nº Série";
-            this.limparNºSérieToolStripMenuItem.Click += new System.EventHandler(this.limparNºSérieToolStripMenuItem_Click);
+            this.lerNºSérieToolStripMenuItem.Name = "lerNºSérieToolStripMenuItem";
+            this.lerNºSérieToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.E | System.Windows.Forms.Keys.Control)));
+            this.lerNºSérieToolStripMenuItem.Size = new System.Drawing.Size(239, 22);
+            this.lerNºSérieToolStripMenuItem.Text = "Ler Nº Série";
+            this.lerNºSérieToolStripMenuItem.Click += new System.EventHandler(this.lerNºSérieToolStripMenuItem_Click);
             // 
             // groupBox4
             // 
@@ -783,8 +783,8 @@ namespace TORVIRIA
         private System.Windows.Forms.Timer timerOffset;
         private System.Windows.Forms.Label txtIncOffSet;
         private System.Windows.Forms.ToolTip tipCalPas1;
-        private System.Windows.Forms.ToolStripMenuItem gravarOffsetToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem limparNºSérieToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem gravarNºSérieToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem lerNºSérieToolStripMenuItem;
         private System.Windows.Forms.GroupBox groupBox5;
         private System.Windows.Forms.GroupBox groupBox6;
         private System.Windows.Forms.NumericUpDown nudPWM2;

@@ -697,12 +697,12 @@ namespace TORVIRIA
             interfaceUSB.LeNumSerie();
         }
 
-        private void gravarOffsetToolStripMenuItem_Click(object sender, EventArgs e)
+        private void gravarNºSérieToolStripMenuItem_Click(object sender, EventArgs e)
         {
             btnGravarNumSerie_Click(sender, e);
         }
 
-        private void limparNºSérieToolStripMenuItem_Click(object sender, EventArgs e)
+        private void lerNºSérieToolStripMenuItem_Click(object sender, EventArgs e)
         {
             btnLerNumSerie_Click(sender, e);
         }

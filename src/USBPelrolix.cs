@@ -1700,14 +1700,14 @@ namespace TORVIRIA
         private void AdicionaMedidasLidas(byte[] valores)
         {
             byte[] buffer = new byte[10];
-            byte h = valores[1];
+            byte area = valores[1];
             byte quantRegistrosLidos = valores[2];
             byte j = 3;
             // Record n, counting from 0, takes bytes 3 + 9n to 11 + 9n. Two records use bytes 3 to
             // 20. The count from the device must fit inside the received report.
             for (byte i = 0; i < quantRegistrosLidos; i++)
             {
-                buffer[0] = h;
+                buffer[0] = area;
                 for (byte k = 1; k < 10; k++)
                     buffer[k] = valores[j++];
                 // The same 10-byte buffer is refilled for each record before it is passed to
@@ -1829,12 +1829,12 @@ namespace TORVIRIA
             ReadValues(ComUSB.LeNumSerial);
         }
         /// <summary>
-        /// Area is 1-based and must be between 1 and QuantAreas. teste sets novaMedida, which
-        /// decides between a new collection and a merge by name.
+        /// Area is 1-based and must be between 1 and QuantAreas. novaMedida decides between a new
+        /// collection and a merge by name.
         /// </summary>
-        public void LerRegistros(string nome, int area, bool teste)
+        public void LerRegistros(string nome, int area, bool novaMedida)
         {
-            this.novaMedida = teste;
+            this.novaMedida = novaMedida;
             this.nomeColeta = nome;
             this.areaColeta = area;
             ReadValues(ComUSB.LeRegistros);

@@ -274,7 +274,7 @@ namespace TORVIRIA.Tests
             Escolhe(0);
             Busca("09:00", "10:01");
 
-            Auxiliar.Chama(form, "btnAnalisar_Click_1");
+            Auxiliar.Chama(form, "btnAnalisar_Click");
 
             Assert.Equal(2, Controle<TabControl>("tabPrincipal").SelectedIndex);
             Assert.Equal("3", Controle<Label>("lblQuantMedidas").Text);
@@ -297,7 +297,7 @@ namespace TORVIRIA.Tests
 
             using (Mensagens mensagens = new Mensagens())
             {
-                Auxiliar.Chama(form, "btnAnalisar_Click_1");
+                Auxiliar.Chama(form, "btnAnalisar_Click");
                 Assert.True(mensagens.Espera("Não há amostras para analisar!"));
             }
             Assert.Equal(1, Controle<TabControl>("tabPrincipal").SelectedIndex);
@@ -312,7 +312,7 @@ namespace TORVIRIA.Tests
             Abre();
             Escolhe(0);
             Auxiliar.Chama(form, "btnBuscar_Click");
-            Auxiliar.Chama(form, "btnAnalisar_Click_1");
+            Auxiliar.Chama(form, "btnAnalisar_Click");
             string pasta = Path.Combine(Environment.CurrentDirectory, "graficos");
             Directory.CreateDirectory(pasta);
             Controle<FolderBrowserDialog>("dialogSalvarImagem").SelectedPath = pasta;
@@ -336,9 +336,9 @@ namespace TORVIRIA.Tests
 
             using (Mensagens mensagens = new Mensagens(DialogResult.Yes))
             {
-                Auxiliar.Chama(form, "arquivoToolStripMenuItem_Click");
+                Auxiliar.Chama(form, "AjustarRelogioMenuItem_Click");
                 Assert.True(mensagens.Espera("Relógio Ajustado com sucesso"));
-                Auxiliar.Chama(form, "confuToolStripMenuItem_Click");
+                Auxiliar.Chama(form, "LimparMemoriaMenuItem_Click");
                 Assert.True(mensagens.Espera("Memória apagada com sucesso"));
             }
 
