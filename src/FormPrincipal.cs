@@ -36,12 +36,10 @@ namespace TORVIRIA
 
 
             // The highest area number comes from the settings. The lowest is 1.
-            nudLocal.Maximum = (Decimal)SettingsUSB.Default.QuantAreas;
+            nudLocal.Maximum = SettingsUSB.Default.QuantAreas;
             nudLocal.Minimum = 1;
 
             label11.Visible = true;
-
-            Medida m = new Medida();
 
             LerArquivo();
 
@@ -262,9 +260,7 @@ namespace TORVIRIA
 
             object[] textForm = { action, textToDisplay };
 
-            MarshalToForm m = null;
-
-            m = new MarshalToForm(AccessForm);
+            MarshalToForm m = new MarshalToForm(AccessForm);
             this.Invoke(m, textForm);
         }
 
@@ -564,7 +560,7 @@ namespace TORVIRIA
                 dateInicio.Value = Convert.ToDateTime(primeiraMedida.Day + "/" +
                                                         primeiraMedida.Month + "/" +
                                                         primeiraMedida.Year);
-                txtHoraInicio.Text = Convert.ToString(vetor[0] + ":" + vetor[1]);
+                txtHoraInicio.Text = vetor[0] + ":" + vetor[1];
 
                 // The end is one minute after the last reading because btnBuscar uses an
                 // exclusive upper bound. For example, a last reading at 14:37:20 gives "14:38",
@@ -577,7 +573,7 @@ namespace TORVIRIA
                 dateFim.Value = Convert.ToDateTime(fim.Day + "/" +
                                                     fim.Month + "/" +
                                                     fim.Year);
-                txtHoraFim.Text = Convert.ToString("" + vetor[0] + ":" + vetor[1]);
+                txtHoraFim.Text = vetor[0] + ":" + vetor[1];
 
                 coletaFiltrada.Area = coleta.Area;
                 coletaFiltrada.Data = coleta.Data;

@@ -232,9 +232,7 @@ namespace TORVIRIA
         private void MyMarshalToForm(actionsForm action, string textToDisplay)
         {
             object[] parameters = new object[] { action, textToDisplay };
-            MarshalToForm marshalMethod = null;
-
-            marshalMethod = new MarshalToForm(AccessForm);
+            MarshalToForm marshalMethod = new MarshalToForm(AccessForm);
 
             // The USB event is raised off the UI thread, so every control update goes through
             // Invoke. Invoke blocks the caller until AccessForm returns, including while a

@@ -389,7 +389,7 @@ namespace TORVIRIA
                                 {
                                     //O numero de registros é menor que quantValores
                                     outputReportBuffer[4] = (byte)(quantValores[areaColeta - 1] - (numeroRegistro - 1)); //está entre os dois valores: 1 e 0xFF
-                                    numeroRegistro += (byte)(quantValores[areaColeta - 1] - (numeroRegistro - 1));
+                                    numeroRegistro += quantValores[areaColeta - 1] - (numeroRegistro - 1);
                                 }
 
                                 ExchangeInputReports(ref inputReportBuffer, outputReportBuffer);
@@ -938,10 +938,10 @@ namespace TORVIRIA
                                 // MUDAPWM payload: byte 3 picks the output (1 or 2) and bytes 4
                                 // and 5 hold the new value, high byte first.
                                 outputReportBuffer[3] = 1;
-                                // The cast to short and the byte casts keep the low 16 bits. 65535
-                                // plus one is sent as 0, and 0 minus one is sent as 65535.
-                                outputReportBuffer[4] = (byte)(((short)ValorPWM1.Value) >> 8);
-                                outputReportBuffer[5] = (byte)((ValorPWM1.Value));
+                                // The byte casts keep the low 16 bits. 65535 plus one is sent as
+                                // 0, and 0 minus one is sent as 65535.
+                                outputReportBuffer[4] = (byte)(ValorPWM1.Value >> 8);
+                                outputReportBuffer[5] = (byte)ValorPWM1.Value;
 
                                 // Envia o comando
                                 ExchangeInputReports(ref inputReportBuffer, outputReportBuffer);
@@ -965,8 +965,8 @@ namespace TORVIRIA
 
                                 GetCommandsUSB(CommandUSB.MUDAPWM, ref outputReportBuffer);
                                 outputReportBuffer[3] = 2;
-                                outputReportBuffer[4] = (byte)(((short)ValorPWM2.Value) >> 8);
-                                outputReportBuffer[5] = (byte)((ValorPWM2.Value));
+                                outputReportBuffer[4] = (byte)(ValorPWM2.Value >> 8);
+                                outputReportBuffer[5] = (byte)ValorPWM2.Value;
 
                                 // Envia o comando
                                 ExchangeInputReports(ref inputReportBuffer, outputReportBuffer);
@@ -1036,8 +1036,8 @@ namespace TORVIRIA
                                 GetCommandsUSB(CommandUSB.MUDAPWM, ref outputReportBuffer);
 
                                 outputReportBuffer[3] = 1;
-                                outputReportBuffer[4] = (byte)(((short)ValorPWM1.Value) >> 8);
-                                outputReportBuffer[5] = (byte)((ValorPWM1.Value));
+                                outputReportBuffer[4] = (byte)(ValorPWM1.Value >> 8);
+                                outputReportBuffer[5] = (byte)ValorPWM1.Value;
 
                                 // Envia o comando
                                 ExchangeInputReports(ref inputReportBuffer, outputReportBuffer);
@@ -1060,8 +1060,8 @@ namespace TORVIRIA
 
                                 GetCommandsUSB(CommandUSB.MUDAPWM, ref outputReportBuffer);
                                 outputReportBuffer[3] = 2;
-                                outputReportBuffer[4] = (byte)(((short)ValorPWM2.Value) >> 8);
-                                outputReportBuffer[5] = (byte)((ValorPWM2.Value));
+                                outputReportBuffer[4] = (byte)(ValorPWM2.Value >> 8);
+                                outputReportBuffer[5] = (byte)ValorPWM2.Value;
 
                                 // Envia o comando
                                 ExchangeInputReports(ref inputReportBuffer, outputReportBuffer);
@@ -1124,8 +1124,8 @@ namespace TORVIRIA
 
                                 GetCommandsUSB(CommandUSB.MUDAPWM, ref outputReportBuffer);
                                 outputReportBuffer[3] = 1;
-                                outputReportBuffer[4] = (byte)(((short)ValorPWM1.Value) >> 8);
-                                outputReportBuffer[5] = (byte)((ValorPWM1.Value));
+                                outputReportBuffer[4] = (byte)(ValorPWM1.Value >> 8);
+                                outputReportBuffer[5] = (byte)ValorPWM1.Value;
 
                                 // Envia o comando
                                 ExchangeInputReports(ref inputReportBuffer, outputReportBuffer);
@@ -1189,8 +1189,8 @@ namespace TORVIRIA
                                 GetCommandsUSB(CommandUSB.MUDAPWM, ref outputReportBuffer);
 
                                 outputReportBuffer[3] = 1;
-                                outputReportBuffer[4] = (byte)(((short)ValorPWM1.Value) >> 8);
-                                outputReportBuffer[5] = (byte)((ValorPWM1.Value));
+                                outputReportBuffer[4] = (byte)(ValorPWM1.Value >> 8);
+                                outputReportBuffer[5] = (byte)ValorPWM1.Value;
 
                                 // Envia o comando
                                 ExchangeInputReports(ref inputReportBuffer, outputReportBuffer);
@@ -1255,8 +1255,8 @@ namespace TORVIRIA
 
                                 GetCommandsUSB(CommandUSB.MUDAPWM, ref outputReportBuffer);
                                 outputReportBuffer[3] = 2;
-                                outputReportBuffer[4] = (byte)(((short)ValorPWM2.Value) >> 8);
-                                outputReportBuffer[5] = (byte)((ValorPWM2.Value));
+                                outputReportBuffer[4] = (byte)(ValorPWM2.Value >> 8);
+                                outputReportBuffer[5] = (byte)ValorPWM2.Value;
 
                                 // Envia o comando
                                 ExchangeInputReports(ref inputReportBuffer, outputReportBuffer);
@@ -1319,8 +1319,8 @@ namespace TORVIRIA
 
                                 GetCommandsUSB(CommandUSB.MUDAPWM, ref outputReportBuffer);
                                 outputReportBuffer[3] = 2;
-                                outputReportBuffer[4] = (byte)(((short)ValorPWM2.Value) >> 8);
-                                outputReportBuffer[5] = (byte)((ValorPWM2.Value));
+                                outputReportBuffer[4] = (byte)(ValorPWM2.Value >> 8);
+                                outputReportBuffer[5] = (byte)ValorPWM2.Value;
 
                                 // Envia o comando
                                 ExchangeInputReports(ref inputReportBuffer, outputReportBuffer);
@@ -1628,7 +1628,7 @@ namespace TORVIRIA
                             for (int i = 0; i < 9 && i < novaSerial.Length; i++)
                             {
                                 outputReportBuffer[i+3] = (byte)novaSerial[i];
-                                outputReportBuffer[i+4] = Convert.ToByte('\0');
+                                outputReportBuffer[i+4] = 0;
                             }
 
                             // Envia o comando
@@ -1712,8 +1712,7 @@ namespace TORVIRIA
                     buffer[k] = valores[j++];
                 // The same 10-byte buffer is refilled for each record before it is passed to
                 // Medida.
-                Medida temp = new Medida(buffer);
-                medidasLidas.Add(temp);
+                medidasLidas.Add(new Medida(buffer));
             }
         }
 
